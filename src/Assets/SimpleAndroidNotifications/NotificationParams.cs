@@ -1,0 +1,23 @@
+namespace Assets.SimpleAndroidNotifications
+{
+    using UnityEngine;
+    using System;
+
+    /// <summary>
+    /// Sound, vibration and light default to on. Id, Delay and the texts have no defaults.
+    /// </summary>
+    public class NotificationParams
+    {
+        public int Id;
+        public TimeSpan Delay;        
+        public string Title;
+        public string Message;
+        public string Ticker;
+        public NotificationIcon SmallIcon;
+        public Color SmallIconColor;
+        public string LargeIcon;
+        public bool Sound = true;
+        public bool Vibrate = true;
+        public bool Light = true;
+    }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Implemented by objects that can return to their last recorded state.
+/// </summary>
+public interface iUndo
+{
+    void Undo();
+}
