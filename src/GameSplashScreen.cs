@@ -14,7 +14,7 @@ public class GameSplashScreen : MonoBehaviour {
     {
         // Freezes game time while the language window is shown, so the first choice is made before
         // play.
-        if (LanguageManager.CurrentLanguage == LanguageManager.Languages.Uninitialized)
+        if (LanguageManager.CurrentLanguage == LanguageManager.SupportedLanguages.None)
         {
             Time.timeScale = 0;
             LanguageWindow.SetActive(true);
