@@ -88,7 +88,7 @@ public static class Scenes
         Label("Arabic", splash.LanguageWindow.transform, new Arabic().Title).gameObject.AddComponent<ArabicText>();
         Make("LanguageManager", null, typeof(LanguageManager));
         var load = Make("LoadLevel", null, typeof(LoadLevel)).GetComponent<LoadLevel>();
-        Play((() => true, splash.CheckLanguage), (() => Time.timeScale > 0, load.LoadDefaultLevel));
+        Play((() => true, splash.InitializeLanguage), (() => true, splash.CheckLanguage), (() => Time.timeScale > 0, load.LoadDefaultLevel));
     }
 
     static void Loading()

@@ -10,7 +10,7 @@ namespace Assets.SimpleAndroidNotifications
 {
     public static class NotificationManager
     {
-        public static readonly List<NotificationParams> Pending = new List<NotificationParams>();
+        public static List<NotificationParams> Pending = new List<NotificationParams>();
         static int lastId;
 
         public static int SendWithAppIcon(TimeSpan delay, string title, string message, Color smallIconColor, NotificationIcon smallIcon)

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Reflection.Emit;
 using Assets.SimpleAndroidNotifications;
 using StandIn;
 using UnityEngine;
@@ -23,14 +25,33 @@ public abstract class GameTest : IDisposable
     protected GameTest()
     {
         Host.Reset();
-        foreach (Type type in typeof(gameManager).Assembly.GetTypes().Where(t => t.TypeInitializer != null && !t.IsGenericTypeDefinition))
-            type.TypeInitializer.Invoke(null, null);
+        ResetStatics();
         Social.Active = new Local();
         NotificationManager.CancelAll();
         Directory.CreateDirectory(SaveFolder);
         Application.persistentDataPath = SaveFolder;
         if (!registered) Scenes.Register();
         registered = true;
+    }
+
+    /// <summary>Puts the game's static fields back to their first values, as a fresh start of the player does.</summary>
+    protected static void ResetStatics()
+    {
+        // Reflection runs a type initializer only once, and the compiler leaves out initializers to
+        // default values (CurrentLanguage = None): each field is cleared, then the initializer's code called.
+        foreach (Type type in typeof(gameManager).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition && !t.Name.StartsWith("<")))
+        {
+            foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                if (!field.IsLiteral && !field.IsInitOnly) field.SetValue(null, null);
+            if (type.TypeInitializer == null) continue;
+            var call = new DynamicMethod("cctor", null, Type.EmptyTypes, typeof(GameTest).Module, true);
+            ILGenerator il = call.GetILGenerator();
+            il.Emit(OpCodes.Ldc_I8, (long)type.TypeInitializer.MethodHandle.GetFunctionPointer());
+            il.Emit(OpCodes.Conv_I);
+            il.EmitCalli(OpCodes.Calli, CallingConventions.Standard, typeof(void), Type.EmptyTypes, null);
+            il.Emit(OpCodes.Ret);
+            call.Invoke(null, null);
+        }
     }
 
     public void Dispose()

@@ -85,6 +85,9 @@ namespace StandIn
             pendingScene = null;
             SceneManager.active = "";
             Time.timeScale = 1;
+            Time.time = fixedTime = 0;
+            Application.isQuitting = false;
+            Application.lastOpenedURL = null;
         }
 
         internal static void Register(GameObject g) => Live.Add(g);
@@ -270,8 +273,9 @@ namespace StandIn
                 else if (!known)
                     Both(a, b, "OnCollisionEnter", x => new Collision { collider = x });
             }
+            // As in Unity, a collider disabled, deactivated or destroyed inside a trigger sends no exit.
             foreach (var (a, b) in contacts)
-                if (!now.Contains((a, b)) && (a.isTrigger || b.isTrigger) && a && b)
+                if (!now.Contains((a, b)) && (a.isTrigger || b.isTrigger) && a.Live && b.Live)
                     Both(a, b, "OnTriggerExit", x => x);
             contacts = now;
         }

@@ -67,8 +67,8 @@ namespace UnityEngine
             }
             set => dataPath = value;
         }
-        public static string lastOpenedURL { get; private set; }
-        public static bool isQuitting { get; private set; }
+        public static string lastOpenedURL { get; internal set; }
+        public static bool isQuitting { get; internal set; }
 
         public static void OpenURL(string url)
         {
