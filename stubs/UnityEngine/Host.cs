@@ -73,7 +73,6 @@ namespace StandIn
 
         public static void Press(KeyCode key) { Input.held.Add(key); Input.down.Add(key); }
         public static void Release(KeyCode key) { Input.held.Remove(key); Input.up.Add(key); }
-        public static void Mouse(int button, bool held) => Input.mouse[button] = held;
 
         /// <summary>Ends the scene and clears the engine's state, as a fresh start of the player does.</summary>
         public static void Reset()
@@ -195,8 +194,6 @@ namespace StandIn
             Step(r);
             return new Coroutine(it);
         }
-
-        internal static void StopCoroutines(MonoBehaviour owner) => routines.RemoveAll(r => r.owner == owner);
 
         internal static void Invoke(MonoBehaviour owner, string method, float delay) => invokes.Add((owner, method, Time.time + delay));
 

@@ -70,8 +70,6 @@ namespace UnityEngine
             Host.Refresh(this);
         }
 
-        public bool CompareTag(string t) => tag == t;
-
         public Component AddComponent(Type type)
         {
             var c = (Component)Activator.CreateInstance(type, true);
@@ -111,7 +109,6 @@ namespace UnityEngine
         public T[] GetComponents<T>() => go.GetComponents<T>();
         public Component GetComponent(Type type) => go.GetComponent(type);
         public T[] GetComponentsInChildren<T>() => go.GetComponentsInChildren<T>();
-        public bool CompareTag(string t) => go.tag == t;
     }
 
     public class Behaviour : Component
@@ -141,9 +138,7 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         public Coroutine StartCoroutine(IEnumerator routine) => Host.StartCoroutine(this, routine);
-        public void StopAllCoroutines() => Host.StopCoroutines(this);
         public void Invoke(string methodName, float time) => Host.Invoke(this, methodName, time);
-        public static void print(object message) => Debug.Log(message);
     }
 
     public class Transform : Component, IEnumerable
@@ -186,7 +181,6 @@ namespace UnityEngine
         }
 
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-        public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
         public Vector3 forward => rotation * Vector3.forward;
         public Vector3 right => rotation * Vector3.right;
         public Vector3 up => rotation * Vector3.up;

@@ -62,7 +62,6 @@ namespace UnityEngine
         public bool isKinematic;
         public float mass = 1;
         public RigidbodyConstraints constraints;
-        public Vector3 position { get => transform.position; set => transform.position = value; }
         public void AddForce(Vector3 force) => velocity += force / mass * Time.fixedDeltaTime;
     }
 

@@ -35,7 +35,6 @@ namespace UnityEngine
         public static List<Touch> touches = new List<Touch>();
 
         public static bool anyKey => held.Count > 0 || mouse.Any(m => m);
-        public static bool GetKey(KeyCode key) => held.Contains(key);
         public static bool GetKeyDown(KeyCode key) => down.Contains(key);
         public static bool GetMouseButton(int button) => mouse[button];
         public static int touchCount => touches.Count;
@@ -43,8 +42,8 @@ namespace UnityEngine
 
         public static float GetAxisRaw(string axis)
         {
-            bool plus = axis == "Horizontal" ? GetKey(KeyCode.RightArrow) || GetKey(KeyCode.D) : GetKey(KeyCode.UpArrow) || GetKey(KeyCode.W);
-            bool minus = axis == "Horizontal" ? GetKey(KeyCode.LeftArrow) || GetKey(KeyCode.A) : GetKey(KeyCode.DownArrow) || GetKey(KeyCode.S);
+            bool plus = axis == "Horizontal" ? held.Contains(KeyCode.RightArrow) || held.Contains(KeyCode.D) : held.Contains(KeyCode.UpArrow) || held.Contains(KeyCode.W);
+            bool minus = axis == "Horizontal" ? held.Contains(KeyCode.LeftArrow) || held.Contains(KeyCode.A) : held.Contains(KeyCode.DownArrow) || held.Contains(KeyCode.S);
             return (plus ? 1 : 0) - (minus ? 1 : 0);
         }
         public static float GetAxis(string axis) => GetAxisRaw(axis);
@@ -121,7 +120,6 @@ namespace UnityEngine
         public Vector3 deltaPosition { get; set; }
 
         public void SetTrigger(string name) => parameters[name] = true;
-        public void ResetTrigger(string name) => parameters[name] = false;
         public void SetBool(string name, bool value) => parameters[name] = value;
         public void SetFloat(string name, float value) => parameters[name] = value;
         public void SetFloat(string name, float value, float dampTime, float deltaTime) => parameters[name] = value;
