@@ -219,7 +219,7 @@ public static class Scenes
         endTrigger.isTrigger = true;
         endTrigger.center = new Vector3(0, 1, 0);
         endTrigger.size = new Vector3(1, 2, 1);
-        Make("DataCluster", end.transform, typeof(AudioSource));
+        Hidden(Make("DataCluster", end.transform, typeof(AudioSource)));
 
         Make("InputManager", null, typeof(InputManager));
         Make("SnapShotManager", null, typeof(SnapShotManager));

@@ -15,7 +15,8 @@ public class Audiomanager : MonoBehaviour
 
     public void UpdateAudioStatus()
     {
-        foreach (AudioSource source in FindObjectsOfType(typeof(AudioSource)))
+        // Sources that are still hidden, such as the level's data cluster, are muted too.
+        foreach (AudioSource source in FindObjectsOfType(typeof(AudioSource), true))
         {
             source.mute = !gameManager.GameSound;
         }

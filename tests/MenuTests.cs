@@ -100,6 +100,7 @@ public class MenuTests : GameTest
 
         Load("001");
         Assert.True(Named("Robot").GetComponent<AudioSource>().mute);
+        Assert.True(Find<LevelEnd>().transform.GetChild(0).GetComponent<AudioSource>().mute);
         Assert.False(Camera.main.GetComponent<AudioSource>().mute);
     }
 

@@ -33,8 +33,9 @@ namespace UnityEngine
 
         public static T FindObjectOfType<T>() where T : Object => (T)FindObjectsOfType(typeof(T)).FirstOrDefault();
 
-        public static Object[] FindObjectsOfType(Type type) =>
-            Host.Live.Where(g => g.activeInHierarchy).SelectMany(g => type == typeof(GameObject)
+        public static Object[] FindObjectsOfType(Type type) => FindObjectsOfType(type, false);
+        public static Object[] FindObjectsOfType(Type type, bool includeInactive) =>
+            Host.Live.Where(g => includeInactive || g.activeInHierarchy).SelectMany(g => type == typeof(GameObject)
                 ? new Object[] { g } : g.components.Where(c => type.IsInstanceOfType(c)).Cast<Object>()).ToArray();
 
         public override string ToString() => name;
