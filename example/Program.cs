@@ -45,7 +45,8 @@ public static class Program
         string arg = words.Length > 1 ? words[1] : null;
         int frames = int.TryParse(arg, out int n) && n > 0 ? n : 60;
         var menu = Find<LevelManager>();
-        var level = Find<LevelUI>() ?? Resources<LevelUI>();
+        // The level's UI object is inactive once the level is won or lost; its buttons stay on screen.
+        var level = (LevelUI)UnityEngine.Object.FindObjectsOfType(typeof(LevelUI), true).FirstOrDefault();
         switch (words[0])
         {
             case "lang" when arg != null && Find<LanguageManager>() is LanguageManager languages:
@@ -62,8 +63,8 @@ public static class Program
             case "next" when menu != null: menu.NextPage(); break;
             case "prev" when menu != null: menu.PreviousPage(); break;
             case "level" when menu != null:
-                var button = Find<LevelButtonBehaviour>() == null ? null : UnityEngine.Object.FindObjectsOfType(typeof(LevelButtonBehaviour))
-                    .Cast<LevelButtonBehaviour>().FirstOrDefault(b => b.LevelToLoad.ToString() == arg);
+                var button = UnityEngine.Object.FindObjectsOfType(typeof(LevelButtonBehaviour)).Cast<LevelButtonBehaviour>()
+                    .FirstOrDefault(b => b.LevelToLoad.ToString() == arg);
                 if (button == null) return false;
                 button.GetComponent<Button>().onClick.Invoke();
                 break;
@@ -105,10 +106,6 @@ public static class Program
         Settle();
         return true;
     }
-
-    // The level's UI object is inactive once the level is won or lost; its buttons stay on screen.
-    static T Resources<T>() where T : Component =>
-        Host.Objects.Select(g => g.GetComponent<T>()).FirstOrDefault(c => c != null);
 
     static void Hold(KeyCode key, int frames)
     {
