@@ -29,12 +29,14 @@ public static class Program
         }
     }
 
-    /// <summary>Runs half a second of frames, and on until no load is under way.</summary>
+    /// <summary>Runs half a second of frames, on until no load is under way, and half a second more once one ended, so the new scene has started.</summary>
     public static void Settle()
     {
         Host.Run(0.5f);
-        for (int i = 0; i < 600 && (SceneManager.GetActiveScene().name == "Loading" || SceneManager.GetActiveScene().name == "Story_Begining"); i++)
+        int i = 0;
+        for (; i < 600 && (SceneManager.GetActiveScene().name == "Loading" || SceneManager.GetActiveScene().name == "Story_Begining"); i++)
             Host.Frame();
+        if (i > 0) Host.Run(0.5f);
     }
 
     static T Find<T>() where T : UnityEngine.Object => UnityEngine.Object.FindObjectOfType<T>();
