@@ -18,8 +18,8 @@ public class SnapShotManager : MonoBehaviour
     {
         foreach (Recordable recordable in FindObjectsOfType(typeof(Recordable)))
         {
-            // The Recordable's Start may not have run yet, so its position is taken here.
-            recordable.Record();
+            // The Recordable's Start may not have run yet, so its position is taken here, whatever RecordPosition says.
+            recordable.SetPosition(recordable.transform.position);
             HistoryEntry entry = new HistoryEntry(recordable.transform);
             entry.AddHistory(new SnapShot(0, recordable));
             Entries.Add(entry);
