@@ -376,6 +376,7 @@ public class LevelTests : GameTest
     public void UndoPutsTheBoxBackAndTakesTheMagnetsCountBack()
     {
         Load("001");
+        Box(Add("Pit", 15, -0.5f, typeof(KillZone)), true); // sunk in the floor, where neither has a Rigidbody: no trigger
         Host.Press(KeyCode.Space);
         Host.Frame();
         Host.Release(KeyCode.Space);

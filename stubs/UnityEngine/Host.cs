@@ -250,7 +250,7 @@ namespace StandIn
             Contacts();
         }
 
-        // Trigger and collision messages for the pairs of colliders that overlap.
+        // Trigger and collision messages for the pairs of colliders that overlap; as in Unity, one of a pair needs a Rigidbody.
         static void Contacts()
         {
             var colliders = Live.SelectMany(g => g.GetComponents<Collider>()).Where(c => c.Live).ToList();
@@ -259,7 +259,7 @@ namespace StandIn
                 for (int k = i + 1; k < colliders.Count; k++)
                 {
                     Collider a = colliders[i], b = colliders[k];
-                    if (a.gameObject != b.gameObject && (a.isTrigger || b.isTrigger || Moving(a) || Moving(b)) && a.Overlaps(b))
+                    if (a.gameObject != b.gameObject && ((a.isTrigger || b.isTrigger) && (a.attachedRigidbody || b.attachedRigidbody) || Moving(a) || Moving(b)) && a.Overlaps(b))
                         now.Add((a, b));
                 }
             foreach (var (a, b) in now)
