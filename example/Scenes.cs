@@ -224,7 +224,7 @@ public static class Scenes
         Make("InputManager", null, typeof(InputManager));
         Make("SnapShotManager", null, typeof(SnapShotManager));
 
-        var camera = Body("Main Camera", new Vector3(0, 1, -10), typeof(Camera), typeof(AudioSource), typeof(Audiomanager), typeof(CameraMove), typeof(BlurOptimized));
+        var camera = Body("Main Camera", new Vector3(0, 1, -8), typeof(Camera), typeof(AudioSource), typeof(Audiomanager), typeof(CameraMove), typeof(BlurOptimized));
         camera.tag = "MainCamera";
         camera.GetComponent<Audiomanager>().Music = camera.GetComponent<AudioSource>();
         camera.GetComponent<BlurOptimized>().enabled = false;
