@@ -1,6 +1,6 @@
 // Stands in for the OneSignal push SDK (a push notification server). Plain stand-in written
-// from PushNotificationManager: it keeps the app id and the opened-notification handler and
-// marks itself initialised at EndInit; no notification ever arrives.
+// from PushNotificationManager: it marks itself initialised at EndInit; no notification ever
+// arrives.
 public class OSNotificationOpenedResult
 {
 }
@@ -18,13 +18,10 @@ public static class OneSignal
 
     public static OSInFocusDisplayOption inFocusDisplayType;
 
-    public static string AppId { get; private set; }
-    public static NotificationOpened OpenedHandler { get; private set; }
     public static bool Initialized { get; private set; }
 
     public static Builder StartInit(string appId, string googleProjectNumber)
     {
-        AppId = appId;
         Initialized = false;
         return new Builder();
     }
@@ -33,7 +30,6 @@ public static class OneSignal
     {
         public Builder HandleNotificationOpened(NotificationOpened handler)
         {
-            OpenedHandler = handler;
             return this;
         }
 

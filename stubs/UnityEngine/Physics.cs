@@ -83,17 +83,13 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Collider collider { get; internal set; }
-        public Transform transform => collider.transform;
-        public Vector3 point { get; internal set; }
         public Vector3 normal { get; internal set; }
-        public float distance { get; internal set; }
     }
 
     public class Collision
     {
         public Collider collider { get; internal set; }
         public GameObject gameObject => collider.gameObject;
-        public Transform transform => collider.transform;
     }
 
     public static class Physics
@@ -116,7 +112,7 @@ namespace UnityEngine
                 if (Enter(origin, direction, min, max, out float t, out Vector3 normal) && t <= best)
                 {
                     best = t;
-                    hit = new RaycastHit { collider = c, distance = t, point = origin + direction * t, normal = normal };
+                    hit = new RaycastHit { collider = c, normal = normal };
                 }
             }
             return hit.collider != null;

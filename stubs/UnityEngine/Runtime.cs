@@ -126,7 +126,6 @@ namespace UnityEngine
         public void SetInteger(string name, int value) => parameters[name] = value;
         public bool GetBool(string name) => parameters.TryGetValue(name, out object v) && v is bool b && b;
         public float GetFloat(string name) => parameters.TryGetValue(name, out object v) && v is float f ? f : 0;
-        public int GetInteger(string name) => parameters.TryGetValue(name, out object v) && v is int i ? i : 0;
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) => new AnimatorStateInfo();
     }
 
@@ -139,7 +138,6 @@ namespace UnityEngine
         public bool isPlaying { get; private set; }
         public bool isPaused { get; private set; }
         public void Play() { isPlaying = true; isPaused = false; }
-        public void Stop() { isPlaying = false; isPaused = false; }
         public void Pause() { if (isPlaying) { isPlaying = false; isPaused = true; } }
         public void UnPause() { if (isPaused) { isPlaying = true; isPaused = false; } }
         public void PlayOneShot(AudioClip oneShot) { }
@@ -153,11 +151,10 @@ namespace UnityEngine
     public class Renderer : Component
     {
         Material own;
-        public Material sharedMaterial = new Material();
         // The first read gives this renderer a material of its own.
         public Material material
         {
-            get => own ??= new Material { name = sharedMaterial.name, color = sharedMaterial.color };
+            get => own ??= new Material();
             set => own = value;
         }
     }
