@@ -116,7 +116,7 @@ public static class Scenes
         return button;
     }
 
-    static PopupManager Popup(Transform parent)
+    public static PopupManager Popup(Transform parent)
     {
         var popup = Ui("Popup", parent, typeof(PopupManager)).GetComponent<PopupManager>();
         popup.Message = Hidden(Ui("MessageWindow", popup.transform, typeof(Animator)));
@@ -173,7 +173,7 @@ public static class Scenes
         Play((() => camera.GetComponent<Animator>().GetBool("Level"), cameraBehaviour.LoadLevel));
     }
 
-    static GameObject Body(string name, Vector3 position, params Type[] components)
+    public static GameObject Body(string name, Vector3 position, params Type[] components)
     {
         var go = Make(name, null, components);
         go.transform.position = position;

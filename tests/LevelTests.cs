@@ -14,19 +14,8 @@ public class LevelTests : GameTest
     static GameObject Robot => GameObject.FindGameObjectWithTag("Player");
     static LevelUI UI => Find<LevelUI>();
 
-    static GameObject Add(string name, float x, float y, params Type[] components)
-    {
-        var go = new GameObject(name, components);
-        go.transform.position = new Vector3(x, y, 0);
-        return go;
-    }
-
-    static GameObject Child(string name, Transform parent, params Type[] components)
-    {
-        var go = new GameObject(name, components);
-        go.transform.SetParent(parent);
-        return go;
-    }
+    static GameObject Add(string name, float x, float y, params Type[] components) =>
+        Scenes.Body(name, new Vector3(x, y, 0), components);
 
     // A box collider standing on the object's position.
     static void Box(GameObject go, bool trigger, float width = 1, float height = 1)
@@ -453,17 +442,17 @@ public class LevelTests : GameTest
         Assert.True(UI.MobileControls.GetComponent<Animator>().GetBool("Show"));
 
         var root = new GameObject("Tutorial");
-        var panel = Child("Panel", Child("Canvas", root.transform).transform, typeof(TutorialBehaviour));
+        var panel = Scenes.Make("Panel", Scenes.Make("Canvas", root.transform).transform, typeof(TutorialBehaviour));
         var tutorial = panel.GetComponent<TutorialBehaviour>();
-        tutorial.Contents = Child("Pages", panel.transform).transform;
-        GameObject first = Child("Page1", tutorial.Contents), second = Child("Page2", tutorial.Contents);
-        tutorial.Next = Child("Next", panel.transform);
-        tutorial.OK = Child("OK", panel.transform);
+        tutorial.Contents = Scenes.Make("Pages", panel.transform).transform;
+        GameObject first = Scenes.Make("Page1", tutorial.Contents), second = Scenes.Make("Page2", tutorial.Contents);
+        tutorial.Next = Scenes.Make("Next", panel.transform);
+        tutorial.OK = Scenes.Make("OK", panel.transform);
         tutorial.OK.SetActive(false);
         var intro = new GameObject("Intro", typeof(Animator), typeof(IntroLevelUI)).GetComponent<IntroLevelUI>();
         intro.LevelUI = UI;
-        intro.IntroUILevel = Child("Title", intro.transform, typeof(Text)).GetComponent<Text>();
-        intro.Energy = Child("Energy", intro.transform, typeof(Text)).GetComponent<Text>();
+        intro.IntroUILevel = Scenes.Make("Title", intro.transform, typeof(Text)).GetComponent<Text>();
+        intro.Energy = Scenes.Make("Energy", intro.transform, typeof(Text)).GetComponent<Text>();
         Host.Frame();
         Assert.False(panel.activeSelf);
         Assert.True(first.activeSelf);
@@ -500,10 +489,7 @@ public class LevelTests : GameTest
         Assert.False(page);
         Assert.True(cleaner);
 
-        var popup = new GameObject("Popup", typeof(PopupManager)).GetComponent<PopupManager>();
-        popup.Message = Child("MessageWindow", popup.transform, typeof(Animator));
-        popup.Message.SetActive(false);
-        popup.MessageText = Child("Message", popup.Message.transform, typeof(Text)).GetComponent<Text>();
+        var popup = Scenes.Popup(null);
         popup.ShowPopUp("Saved");
         Assert.True(popup.Message.activeSelf);
         Assert.Equal("Saved", popup.MessageText.text);
