@@ -77,8 +77,7 @@ namespace StandIn
         /// <summary>Ends the scene and clears the engine's state, as a fresh start of the player does.</summary>
         public static void Reset()
         {
-            foreach (GameObject g in Live.ToList()) if (g.transform.parent == null) DestroyNow(g);
-            routines.Clear(); invokes.Clear(); destroys.Clear(); contacts.Clear();
+            EndScene();
             Input.held.Clear(); Input.down.Clear(); Input.up.Clear(); Input.touches.Clear();
             Array.Clear(Input.mouse);
             pendingScene = null;
@@ -285,6 +284,13 @@ namespace StandIn
             foreach (Behaviour x in b.GetComponents<Behaviour>()) if (x.isActiveAndEnabled) Call(x, method, arg(a));
         }
 
+        // Destroys the scene's objects and drops what was pending for them.
+        static void EndScene()
+        {
+            foreach (GameObject g in Live.ToList()) if (g.transform.parent == null) DestroyNow(g);
+            routines.Clear(); invokes.Clear(); destroys.Clear(); contacts.Clear();
+        }
+
         static void EndOfFrame()
         {
             Input.down.Clear(); Input.up.Clear();
@@ -296,8 +302,7 @@ namespace StandIn
             if (pendingScene == null) return;
             string scene = pendingScene;
             pendingScene = null;
-            foreach (GameObject g in Live.ToList()) if (!g.destroyed && g.transform.parent == null) DestroyNow(g);
-            routines.Clear(); invokes.Clear(); destroys.Clear(); contacts.Clear();
+            EndScene();
             SceneManager.active = scene;
             // The scene's objects wake once the host has built them and set their fields.
             sleeping++;
