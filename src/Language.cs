@@ -7,8 +7,7 @@ using UnityEngine.UI;
 
 #region Indonesian
 /// <summary>
-/// Indonesian wording. Some entries keep English text, and the Title field is set to the word for
-/// English, not Indonesian.
+/// Indonesian wording. Some entries keep English text.
 /// </summary>
 public class Indonesian : Language
 {
@@ -16,7 +15,7 @@ public class Indonesian : Language
 	{
 
 		//main
-        this.Title = "Inggris";
+        this.Title = "Bahasa Indonesia";
         this.Loading = "Loading";
         this.Skip = "Skip";
         this.Levels = "Levels";

@@ -31,8 +31,8 @@ public class LaserSwitch : MonoBehaviour,iUndo {
 		
         if (turn)
         {
-            player.transform.position = Vector3.MoveTowards(player.transform.position, Currentpos, (Time.fixedDeltaTime * 3));
-            player.transform.rotation = Quaternion.Lerp(player.transform.rotation, Quaternion.identity, Time.fixedDeltaTime * 8);
+            player.transform.position = Vector3.MoveTowards(player.transform.position, Currentpos, (Time.deltaTime * 3));
+            player.transform.rotation = Quaternion.Lerp(player.transform.rotation, Quaternion.identity, Time.deltaTime * 8);
         }
         // !turn stops a held or repeated press from restarting the sequence once it has begun.
         if (PlayerIn&&InputManager.GetActionButton()&&!turn)

@@ -42,7 +42,7 @@ public class Magnet : MonoBehaviour, iUndo
     {
         BoxBehaviour BoxType = collider.GetComponent<BoxBehaviour>();
         if (BoxType != null)
-            if (BoxType.BoxType == BoxBehaviour.Boxtype.Metal)
+            if (BoxType.BoxType == BoxBehaviour.Boxtype.Metal && !attach)
             {
                 MetalBox = collider.gameObject;
                 BoxTransform = collider.transform;
