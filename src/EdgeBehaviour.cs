@@ -16,11 +16,11 @@ public class EdgeBehaviour : MonoBehaviour
         {
             ObjectToStop.velocity = Vector3.zero;
             ObjectToStop.angularVelocity = Vector3.zero;
-            StartCoroutine(stop());
+            StartCoroutine(stop(ObjectToStop));
         }
     }
 
-    IEnumerator stop()
+    IEnumerator stop(Rigidbody ObjectToStop)
     {
         ObjectToStop.isKinematic = true;
         yield return new WaitForSeconds(0.1f);

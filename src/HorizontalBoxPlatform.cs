@@ -124,6 +124,7 @@ public class HorizontalBoxPlatform : MonoBehaviour, iUndo {
 
             // One joint is reused for every load, tying the load's rigidbody to the platform.
             GetComponent<FixedJoint>().connectedBody = Load.GetComponent<Rigidbody>();
+            GetComponent<FixedJoint>().breakForce = Mathf.Infinity;
         }
     }
 

@@ -37,6 +37,9 @@ public class InputManager : MonoBehaviour {
             {
                 snapShotManager.RecordSnapShot();
                 SetHorizontalAxis(0);
+                SetVerticalAxis(0);
+                if (Input.GetButtonUp("Fire1"))
+                    SetActionButtonUp();
                 KeyUp = true;
             }
         }

@@ -246,6 +246,7 @@ public class LevelUI : MonoBehaviour
     private IEnumerator SetAxisToDefault()
     {
         yield return new WaitForSeconds(0.1f);
+        InputManager.SetVerticalAxis(0);
     }
 
     private IEnumerator ReleaseFireButton()

@@ -22,7 +22,7 @@ public class OneWayPlatform : MonoBehaviour
 		{
 			// Runs every physics step while an object overlaps, so Speed is a distance per step,
 			// not per second. Only boxes and the player are moved.
-			collider.transform.Translate(direction * Speed);
+			collider.transform.Translate(direction * Speed, Space.World);
 		}
 	}
 }

@@ -26,7 +26,7 @@ public class RobotAI : MonoBehaviour
         
         if (Physics.Raycast(head_pos, -transform.right, out hit, DetectionDistance))
         {
-            if (!hit.collider.isTrigger) frontBlock = true;
+            frontBlock = !hit.collider.isTrigger;
 
             if (hit.collider.tag == "Player")
             {
@@ -38,7 +38,7 @@ public class RobotAI : MonoBehaviour
 
         if (Physics.Raycast(head_pos, transform.right, out hit, DetectionDistance))
         {
-            if (!hit.collider.isTrigger) backBlock = true;
+            backBlock = !hit.collider.isTrigger;
         }
         else
             backBlock = false;

@@ -287,23 +287,21 @@ public class ThirdPersonCharacter : MonoBehaviour
 
         // The ray points from the capsule centre toward FrontCheck. Its length is FrontCheck's
         // local height.
-        if (Physics.Raycast(origin, (destination - origin).normalized, out hit, FrontCheck.localPosition.y))
+        if (Physics.Raycast(origin, (destination - origin).normalized, out hit, FrontCheck.localPosition.y)
+            && hit.collider.GetComponent<BoxBehaviour>() != null)
         {
-            if (hit.collider.GetComponent<BoxBehaviour>() != null)
+            box = hit.collider.transform;
+            box_audio = hit.collider.GetComponent<AudioSource>();
+            m_Box = true;
+            levelUI.ShowActionButtonUI(true, ActionButtonUIIndex);
+            CheckAttachedBox(hit.collider.GetComponent<BoxBehaviour>());
+            if (m_IsMoving)
             {
-                box = hit.collider.transform;
-                box_audio = hit.collider.GetComponent<AudioSource>();
-                m_Box = true;
-                levelUI.ShowActionButtonUI(true, ActionButtonUIIndex);
-                CheckAttachedBox(hit.collider.GetComponent<BoxBehaviour>());
-                if (m_IsMoving)
-                {
-                    if (!box_audio.isPlaying)
-                        box_audio.Play();
-                }
-                else
-                    box_audio.Pause();
+                if (!box_audio.isPlaying)
+                    box_audio.Play();
             }
+            else
+                box_audio.Pause();
         }
         else
         {

@@ -30,7 +30,8 @@ public class VC32Behaviour : MonoBehaviour
                 // The transform is moved directly, bypassing the player's Rigidbody, by Force
                 // units per second.
                 hit.collider.transform.position -= Vector3.right * Time.deltaTime * Force;
-                GetComponent<AudioSource>().Play();
+                if (!GetComponent<AudioSource>().isPlaying)
+                    GetComponent<AudioSource>().Play();
             }
             else
                 GetComponent<AudioSource>().Pause();
@@ -41,7 +42,8 @@ public class VC32Behaviour : MonoBehaviour
             if (hit.collider.tag == "Player")
             {
                 hit.collider.transform.position += Vector3.right * Time.deltaTime * Force;
-                GetComponent<AudioSource>().Play();
+                if (!GetComponent<AudioSource>().isPlaying)
+                    GetComponent<AudioSource>().Play();
             }
             else
                 GetComponent<AudioSource>().Pause();

@@ -153,6 +153,7 @@ public class VerticalBoxPlatform : MonoBehaviour, iUndo {
 
 
             GetComponent<FixedJoint>().connectedBody = Load.GetComponent<Rigidbody>();
+            GetComponent<FixedJoint>().breakForce = Mathf.Infinity;
         }
     }
 

@@ -73,6 +73,18 @@ public class LevelTests : GameTest
     public void KeysAndJoystickTurnAndWalkTheRobot()
     {
         Load("001");
+        // Up and Fire1 let go together, away from the box: neither stays set.
+        Named("MetalBox").SetActive(false);
+        Host.Press(KeyCode.UpArrow);
+        Host.Press(KeyCode.LeftControl);
+        Host.Frame();
+        Assert.True(InputManager.GetActionButton());
+        Host.Release(KeyCode.UpArrow);
+        Host.Release(KeyCode.LeftControl);
+        Host.Frame();
+        Assert.Equal(0, InputManager.GetVerticalAxis());
+        Assert.False(InputManager.GetActionButton());
+
         var animator = Robot.GetComponent<Animator>();
         Host.Press(KeyCode.LeftArrow);
         Host.Run(0.6f);
@@ -221,7 +233,8 @@ public class LevelTests : GameTest
     public void RobotAITurnsAtAWallIdlesWhenBlockedBothWaysAndLosesOnSeeingTheRobot()
     {
         Load("001");
-        Box(Add("Wall", -4, 0), false);
+        var wall = Add("Wall", -4, 0);
+        Box(wall, false);
         var ai = Add("RobotAI", -2.5f, 0, typeof(Animator), typeof(RobotAI));
         Box(ai, false);
         ai.GetComponent<RobotAI>().DetectionDistance = 1.5f;
@@ -229,6 +242,10 @@ public class LevelTests : GameTest
         Host.Frame();
         Assert.True(animator.GetBool("Rotate"));
         Assert.False(animator.GetBool("Idle"));
+        wall.GetComponent<Collider>().isTrigger = true; // a trigger does not block
+        Host.Frame();
+        Assert.False(animator.GetBool("Rotate"));
+        wall.GetComponent<Collider>().isTrigger = false;
         Do("left 40");
         Assert.True(animator.GetBool("Idle"));
         Assert.False(gameManager.Lose);
@@ -332,6 +349,20 @@ public class LevelTests : GameTest
         Host.Run(0.1f);
         Assert.False(body.isKinematic);
         Assert.True(Robot.transform.position.x < x);
+
+        // Two crates reaching an edge in the same step are each let go again.
+        Box(Add("Edge", 20, 0, typeof(EdgeBehaviour)), true);
+        Transform first = Crate(19.8f, 0), second = Crate(20.2f, 0);
+        Host.Run(0.2f);
+        Assert.False(first.GetComponent<Rigidbody>().isKinematic);
+        Assert.False(second.GetComponent<Rigidbody>().isKinematic);
+
+        // The robot, facing along the belt, is carried along the belt's axis.
+        Host.Release(KeyCode.LeftArrow);
+        Robot.transform.position = belt.transform.position;
+        Host.Run(0.1f);
+        Assert.True(Robot.transform.position.x > 2.5f);
+        Assert.Equal(0, Robot.transform.position.z);
     }
 
     [Fact]
@@ -410,8 +441,9 @@ public class LevelTests : GameTest
         Assert.True(music.isPlaying);
         Assert.True(UI.LevelUIWindow.GetComponent<Animator>().GetBool("Show"));
 
-        // Away from the box: the action pulse is no one's, and no button shows.
+        // A wall in the box's place: the action pulse is no one's, and no button shows.
         Named("MetalBox").transform.position = new Vector3(-10, 0, 0);
+        Box(Add("Wall", 1.2f, 0), false);
         UI.ActionPressed();
         Host.Frame();
         Assert.True(InputManager.GetActionButton());
@@ -422,6 +454,8 @@ public class LevelTests : GameTest
         Assert.Equal(1, InputManager.GetVerticalAxis());
         UI.Down();
         Assert.Equal(-1, InputManager.GetVerticalAxis());
+        Host.Run(0.2f);
+        Assert.Equal(0, InputManager.GetVerticalAxis());
 
         UI.ShowElevatorUI(true);
         Assert.True(UI.UpDownHolder.activeSelf);

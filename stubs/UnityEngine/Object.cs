@@ -142,6 +142,8 @@ namespace UnityEngine
         public void Invoke(string methodName, float time) => Host.Invoke(this, methodName, time);
     }
 
+    public enum Space { World, Self }
+
     public class Transform : Component, IEnumerable
     {
         internal Transform parentTransform;
@@ -195,8 +197,9 @@ namespace UnityEngine
         public Vector3 TransformDirection(Vector3 d) => rotation * d;
         public Vector3 InverseTransformDirection(Vector3 d) => Quaternion.Inverse(rotation) * d;
 
-        // Moves along the object's own axes, as Unity's default Space.Self.
-        public void Translate(Vector3 translation) => position += TransformDirection(translation);
+        // Moves along the object's own axes, as Unity's default Space.Self, or along the world's.
+        public void Translate(Vector3 translation, Space relativeTo = Space.Self) =>
+            position += relativeTo == Space.World ? translation : TransformDirection(translation);
         public void Rotate(float x, float y, float z) => localRotation = localRotation * Quaternion.Euler(x, y, z);
     }
 
