@@ -25,6 +25,5 @@ public class EdgeBehaviour : MonoBehaviour
         ObjectToStop.isKinematic = true;
         yield return new WaitForSeconds(0.1f);
         ObjectToStop.isKinematic = false;
-        ObjectToStop = null;
     }
 }
