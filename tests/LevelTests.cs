@@ -6,7 +6,7 @@ using UnityStandardAssets.ImageEffects;
 using Xunit;
 
 /// <summary>
-/// Playing a level (J7–J9, J11–J15), then the undo history's rules. Extra objects are added to level
+/// Playing a level, then the undo history's rules. Extra objects are added to level
 /// "001" as a scene file would: made, fields set, then woken by the frames that follow.
 /// </summary>
 public class LevelTests : GameTest

@@ -10,7 +10,7 @@ using UnityEngine.Events;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>The menu's jobs (J5, J6, J16–J20), then the rules they rest on.</summary>
+/// <summary>The menu's jobs, then the rules they rest on.</summary>
 public class MenuTests : GameTest
 {
     static void Unlocked(int count)

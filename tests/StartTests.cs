@@ -7,7 +7,7 @@ using UnityEngine.SocialPlatforms;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Start-up, the story opening, the language and the save (J1–J4), and the rules they rest on.</summary>
+/// <summary>Start-up, the story opening, the language and the save, and the rules they rest on.</summary>
 public class StartTests : GameTest
 {
     string DataFile => Path.Combine(SaveFolder, "Data.dat");
