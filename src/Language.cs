@@ -527,8 +527,8 @@ public class LanguageManager : MonoBehaviour
 				CurrentLanguage = SupportedLanguages.Mandarin;
 				break;
 			case  "Cantonese":
-				LanguageManager.language = new Cantonese();
-				LanguageManager.CurrentLanguage = LanguageManager.SupportedLanguages.Cantonese;
+				language = new Cantonese();
+				CurrentLanguage = SupportedLanguages.Cantonese;
 				break;
 			case "French":
 				language = new French();
@@ -635,8 +635,7 @@ public class LanguageManager : MonoBehaviour
 			// a field left unassigned makes ToString throw; both land in the catch and give null.
 			// Keys must match field names on Language, so renaming a field silently breaks every
 			// label or scene that still uses the old name.
-			string Value = language.GetType().GetField(name).GetValue(language).ToString();
-			return Value;
+			return language.GetType().GetField(name).GetValue(language).ToString();
 		}
 		catch
 		{

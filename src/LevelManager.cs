@@ -89,7 +89,7 @@ public class LevelManager : MonoBehaviour
 		Energy.text = gameManager.Energy.ToString("000");
 		// Maps energy onto the sprite array. With energy 15 of 30 and 5 sprites, 0.5 * 4 = 2. The
 		// clamp keeps energy above the maximum on the last sprite.
-		int index = Mathf.Clamp(Mathf.RoundToInt(((float)gameManager.Energy / (float)gameManager.MaxEnergy) * (EnergyStatus.Length - 1)), 0, EnergyStatus.Length - 1);
+		int index = Mathf.Clamp(Mathf.RoundToInt(((float)gameManager.Energy / gameManager.MaxEnergy) * (EnergyStatus.Length - 1)), 0, EnergyStatus.Length - 1);
 		EnergyIcon.sprite = EnergyStatus[index];
 		
 		RechargeTimeUI.text = EnergyBehaviour.GetNextRechargeTime();
@@ -267,12 +267,12 @@ public class LevelManager : MonoBehaviour
         {
             if (Levels[i].GetLevelStatus())
             {
-				GameObject level = Instantiate(LockedLevel, LevelsPanel) as GameObject;
+				GameObject level = Instantiate(LockedLevel, LevelsPanel);
                 level.SetActive(true);
             }
             else
             {
-				GameObject level = Instantiate(UnLockedLevel, LevelsPanel) as GameObject;
+				GameObject level = Instantiate(UnLockedLevel, LevelsPanel);
 
 				level.transform.GetChild(0).GetComponent<Text>().text = Levels[i].GetLevelNumber().ToString();
                 level.GetComponent<LevelButtonBehaviour>().LevelToLoad = Levels[i].GetLevelNumber();

@@ -53,7 +53,7 @@ public class LevelUI : MonoBehaviour
         // Counts every BoxBehaviour present at Start. SetTotalBoxes can replace the count later.
         TotalBoxes = FindObjectsOfType(typeof(BoxBehaviour)).Length;
         Energy.text = gameManager.Energy.ToString() + "/" + gameManager.MaxEnergy.ToString();
-        int index = Mathf.Clamp(Mathf.RoundToInt(((float)gameManager.Energy / (float)gameManager.MaxEnergy) * (EnergyStatus.Length - 1)), 0, EnergyStatus.Length - 1);
+        int index = Mathf.Clamp(Mathf.RoundToInt(((float)gameManager.Energy / gameManager.MaxEnergy) * (EnergyStatus.Length - 1)), 0, EnergyStatus.Length - 1);
         EnergyIcon.sprite = EnergyStatus[index];
         UpdateZoomBarStatus();
         snapShotManager = FindObjectOfType<SnapShotManager>();

@@ -17,7 +17,7 @@ public class LoadingBackgroundBehaviour : MonoBehaviour
     private void Start()
     {
         // Screens narrower than 1.6:1, such as 4:3 (1.33), use orthographic size 6.
-        AspectRatio = (float)Screen.width / (float)Screen.height;
+        AspectRatio = (float)Screen.width / Screen.height;
 
         if (AspectRatio < 1.6f)
         {
