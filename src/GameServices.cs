@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SocialPlatforms;
 
 public class GameServices : MonoBehaviour {
-    static bool LogedIn = false;
+    static bool LoggedIn = false;
 
 	void Start ()
     {
@@ -13,16 +13,16 @@ public class GameServices : MonoBehaviour {
     public static void Login()
     {
         PlayGamesPlatform.Activate();
-        // LogedIn is only set by a successful callback, so a failed or pending sign-in lets the
+        // LoggedIn is only set by a successful callback, so a failed or pending sign-in lets the
         // next call try again; Activate runs on every call.
-        if (!LogedIn && !Social.localUser.authenticated)
+        if (!LoggedIn && !Social.localUser.authenticated)
         {
             Social.localUser.Authenticate(
                 (bool success) =>
                 {
                     if (success)
                     {
-                        LogedIn = true;
+                        LoggedIn = true;
                     }
                 }
             );

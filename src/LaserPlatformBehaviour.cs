@@ -50,9 +50,9 @@ public class LaserPlatformBehaviour : MonoBehaviour {
     }
     void SetAnimatorsTrigger(string name)
     {
-        foreach (Animator i in Animators)
+        foreach (Animator animator in Animators)
         {
-            i.SetTrigger(name);
+            animator.SetTrigger(name);
         }
     }
 }

@@ -18,11 +18,11 @@ public class LaserSwitch : MonoBehaviour,iUndo {
 	// Use this for initialization
 	void Start () {
         levelUI = FindObjectOfType<LevelUI>();
-        foreach (MeshRenderer i in ObjectsToRecolor)
+        foreach (MeshRenderer meshRenderer in ObjectsToRecolor)
         {
             // Reading .material gives each renderer its own material instance, so the tint does
             // not touch the shared asset.
-            i.material.color = LaserColor;
+            meshRenderer.material.color = LaserColor;
         }
     }
 	

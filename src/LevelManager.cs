@@ -137,16 +137,16 @@ public class LevelManager : MonoBehaviour
 	{
 		// Returns the number of the last unlocked level in list order, or 1 if every level is
 		// locked.
-		int tempVar = 1;
+		int latestLevel = 1;
 		for (int i = 0; i < Levels.Count; i++)
 		{
 			if (!Levels[i].GetLevelStatus())
 			{
-				tempVar = Levels[i].GetLevelNumber();
+				latestLevel = Levels[i].GetLevelNumber();
 			}
 		}
 
-		return tempVar;
+		return latestLevel;
 	}
 
 	/// <summary>

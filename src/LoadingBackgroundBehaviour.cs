@@ -4,7 +4,7 @@ public class LoadingBackgroundBehaviour : MonoBehaviour
 {
     public GameObject[] LevelsData;
     private static int LastUnlockedLevel = 0;
-    private static int tempVar;
+    private static int CurrentUnlockedLevel;
     private bool FadeLastUnlockedLevel;
 
     private float FadeSpeed;
@@ -32,11 +32,11 @@ public class LoadingBackgroundBehaviour : MonoBehaviour
             }
             else
             {
-                // i is the first locked level. The entry at i - 1 is hidden, and tempVar is set to
-                // i - 2.
+                // i is the first locked level. The entry at i - 1 is hidden, and CurrentUnlockedLevel
+                // is set to i - 2.
                 if (i > 1)
                 {
-                    tempVar = i - 2;
+                    CurrentUnlockedLevel = i - 2;
                 }
                 LevelsData[i - 1].SetActive(false);
                 break;
@@ -44,14 +44,14 @@ public class LoadingBackgroundBehaviour : MonoBehaviour
         }
         // LastUnlockedLevel is static and lasts across scene loads. The fade-in runs only when the
         // value has changed since an earlier load, not on the first one.
-        if (tempVar != LastUnlockedLevel)
+        if (CurrentUnlockedLevel != LastUnlockedLevel)
         {
             if (LastUnlockedLevel != 0)
             {
-                LevelsData[tempVar].GetComponent<SpriteRenderer>().color = Color.clear;// Make it invisable at first
+                LevelsData[CurrentUnlockedLevel].GetComponent<SpriteRenderer>().color = Color.clear;// Make it invisable at first
                 FadeLastUnlockedLevel = true;
             }
-            LastUnlockedLevel = tempVar;
+            LastUnlockedLevel = CurrentUnlockedLevel;
         }
         else
         {

@@ -40,9 +40,9 @@ public class Magnet : MonoBehaviour, iUndo
 
     private void OnTriggerEnter(Collider collider)
     {
-        BoxBehaviour BoxType = collider.GetComponent<BoxBehaviour>();
-        if (BoxType != null)
-            if (BoxType.BoxType == BoxBehaviour.Boxtype.Metal && !attach)
+        BoxBehaviour box = collider.GetComponent<BoxBehaviour>();
+        if (box != null)
+            if (box.BoxType == BoxBehaviour.Boxtype.Metal && !attach)
             {
                 MetalBox = collider.gameObject;
                 BoxTransform = collider.transform;
@@ -50,7 +50,7 @@ public class Magnet : MonoBehaviour, iUndo
                 // The box is released from the player and made kinematic with its collider off, so
                 // physics does not fight the pull and the trigger does not fire again.
                 player.GetComponent<ThirdPersonCharacter>().detachBox();
-                BoxType.disconnect();
+                box.disconnect();
 
                 GetComponent<Recordable>().SetStatus(true);
 
