@@ -1,32 +1,33 @@
+using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
 /// On-screen joystick that follows the touch and sends only its horizontal direction to
 /// InputManager. Two-finger touches become camera pan and zoom.
 /// </summary>
-public class VirtualJoystick : UnityEngine.MonoBehaviour
+public class VirtualJoystick : MonoBehaviour
 {
     public Image BackgroundSprite;
 
     public Image HandleSprite;
 
-    public UnityEngine.GameObject joystickGO;
+    public GameObject joystickGO;
 
-    public UnityEngine.Canvas canvas;
+    public Canvas canvas;
 
     private float R;
 
-    UnityEngine.Vector3 IniPos;
+    Vector3 IniPos;
 
-    UnityEngine.Vector3 FPos;
+    Vector3 FPos;
 
-    private UnityEngine.Vector3 handle;
+    private Vector3 handle;
 
-    private UnityEngine.Vector3 CameraPos = UnityEngine.Vector3.zero;
+    private Vector3 CameraPos = Vector3.zero;
 
     private bool FollowMode = true;
 
-    public static UnityEngine.Vector2 Joystick;
+    public static Vector2 Joystick;
 
     private SnapShotManager snapShotManager;
 
@@ -39,8 +40,8 @@ public class VirtualJoystick : UnityEngine.MonoBehaviour
     {
         FPos = IniPos;
 
-        handle = UnityEngine.Vector2.zero;
-        Joystick = UnityEngine.Vector2.zero;
+        handle = Vector2.zero;
+        Joystick = Vector2.zero;
         joystickGO.SetActive(false);
 
         snapShotManager = FindObjectOfType<SnapShotManager>();
@@ -67,20 +68,20 @@ public class VirtualJoystick : UnityEngine.MonoBehaviour
     {
         // Joystick is static, so it is zeroed here to keep a stale direction from outliving this
         // object.
-        handle = UnityEngine.Vector2.zero;
-        Joystick = UnityEngine.Vector2.zero;
+        handle = Vector2.zero;
+        Joystick = Vector2.zero;
     }
 
     public void showJoystick()
     {
         if (FollowMode)
         {
-            UnityEngine.Camera.main.GetComponent<CameraMove>().FollowPlayer = true;
+            Camera.main.GetComponent<CameraMove>().FollowPlayer = true;
             joystickGO.SetActive(true);
             // The joystick is centered on the touch point and keeps the sprite's z.
             IniPos = BackgroundSprite.rectTransform.position;
-            IniPos.x = UnityEngine.Input.mousePosition.x;
-            IniPos.y = UnityEngine.Input.mousePosition.y;
+            IniPos.x = Input.mousePosition.x;
+            IniPos.y = Input.mousePosition.y;
             BackgroundSprite.rectTransform.position = IniPos;
             HandleSprite.rectTransform.position = IniPos;
         }else
@@ -98,14 +99,14 @@ public class VirtualJoystick : UnityEngine.MonoBehaviour
     public void moveJoystick()
     {
         FPos = HandleSprite.rectTransform.position;
-        FPos.x = UnityEngine.Input.mousePosition.x;
-        FPos.y = UnityEngine.Input.mousePosition.y;
+        FPos.x = Input.mousePosition.x;
+        FPos.y = Input.mousePosition.y;
 
         handle = FPos - IniPos;
 
         // Clamps the handle to radius R. The output is normalized, so any offset gives full
         // strength.
-        if (UnityEngine.Vector3.SqrMagnitude(handle) > UnityEngine.Mathf.Pow(R, 2))
+        if (Vector3.SqrMagnitude(handle) > Mathf.Pow(R, 2))
         {
 
             FPos = IniPos + handle.normalized * R;
@@ -114,7 +115,7 @@ public class VirtualJoystick : UnityEngine.MonoBehaviour
         HandleSprite.rectTransform.position = FPos;
         Joystick = handle.normalized;
         // A second finger ends steering so the touch can be read as a pinch.
-        if (UnityEngine.Input.touchCount < 2)
+        if (Input.touchCount < 2)
         {
             InputManager.SetHorizontalAxis(Joystick.x);
         }
@@ -129,8 +130,8 @@ public class VirtualJoystick : UnityEngine.MonoBehaviour
     {
         FPos = IniPos;
 
-        handle = UnityEngine.Vector2.zero;
-        Joystick = UnityEngine.Vector2.zero;
+        handle = Vector2.zero;
+        Joystick = Vector2.zero;
         joystickGO.SetActive(false);
         InputManager.SetHorizontalAxis(0);
         InputManager.SetVerticalAxis(0);
@@ -141,16 +142,16 @@ public class VirtualJoystick : UnityEngine.MonoBehaviour
     private void Pinch()
     {
         // If there are two touches on the device...
-        if (UnityEngine.Input.touchCount == 2)
+        if (Input.touchCount == 2)
         {
             hideJoystick();
             // Store both touches.
-            UnityEngine.Touch touchZero = UnityEngine.Input.GetTouch(0);
-            UnityEngine.Touch touchOne = UnityEngine.Input.GetTouch(1);
+            Touch touchZero = Input.GetTouch(0);
+            Touch touchOne = Input.GetTouch(1);
 
             // Find the position in the previous frame of each touch.
-            UnityEngine.Vector2 touchZeroPrevPos = touchZero.position - touchZero.deltaPosition;
-            UnityEngine.Vector2 touchOnePrevPos = touchOne.position - touchOne.deltaPosition;
+            Vector2 touchZeroPrevPos = touchZero.position - touchZero.deltaPosition;
+            Vector2 touchOnePrevPos = touchOne.position - touchOne.deltaPosition;
 
             // Find the magnitude of the vector (the distance) between the touches in each frame.
             float prevTouchDeltaMag = (touchZeroPrevPos - touchOnePrevPos).magnitude;
@@ -171,11 +172,11 @@ public class VirtualJoystick : UnityEngine.MonoBehaviour
             }
             // z stays within 0..1, so at 0.03 per frame it takes about 34 frames to cross the
             // range.
-            CameraPos.z = UnityEngine.Mathf.Clamp01(CameraPos.z);
+            CameraPos.z = Mathf.Clamp01(CameraPos.z);
 
             // Pan follows the first finger's pixel movement and resets to 0 on any frame that
             // finger does not move.
-            if (touchZero.phase == UnityEngine.TouchPhase.Moved)
+            if (touchZero.phase == TouchPhase.Moved)
             {
                 CameraPos.x += touchZero.deltaPosition.x;
                 CameraPos.y += touchZero.deltaPosition.y;
