@@ -52,15 +52,9 @@ public class InputManager : MonoBehaviour {
 		// always -1, 0 or 1.
 		if (Input.GetAxis("Horizontal") < -0.01 || Input.GetAxis("Horizontal") > 0.01)
 			SetHorizontalAxis(Input.GetAxisRaw("Horizontal"));
-		else
-		{
-		}
 
 		if (Input.GetAxis("Vertical") < -0.01 || Input.GetAxis("Vertical") > 0.01)
 			SetVerticalAxis(Input.GetAxisRaw("Vertical"));
-		else
-		{
-		}
 
 		if (Input.GetButtonDown("Fire1"))
 		{
