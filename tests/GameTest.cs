@@ -75,9 +75,4 @@ public abstract class GameTest : IDisposable
     protected static T Find<T>() where T : UnityEngine.Object => UnityEngine.Object.FindObjectOfType<T>();
 
     protected static GameObject Named(string name) => GameObject.Find(name);
-
-    /// <summary>Sets a private inspector field, as the editor does.</summary>
-    protected static void Set(object target, string field, object value) =>
-        target.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
-            .SetValue(target, value);
 }
