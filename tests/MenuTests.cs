@@ -24,7 +24,7 @@ public class MenuTests : GameTest
     static GameObject Rating => Find<RateUsBehaviour>()?.transform.GetChild(0).gameObject;
 
     [Fact]
-    public void J5_FirstRunBuildsTheLevelsAndShowsTheFirstPage()
+    public void FirstRunBuildsTheLevelsAndShowsTheFirstPage()
     {
         Load("Main");
         Assert.Equal(100, LevelManager.Levels.Count);
@@ -56,7 +56,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J6_ALevelButtonLoadsItsSceneThroughTheLoadingScreen()
+    public void ALevelButtonLoadsItsSceneThroughTheLoadingScreen()
     {
         Unlocked(7);
         Load("Main");
@@ -87,7 +87,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J16_OptionsTogglesMuteMusicAndSounds()
+    public void OptionsTogglesMuteMusicAndSounds()
     {
         Load("Main");
         Do("music");
@@ -105,7 +105,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J17_RateNowOpensTheStorePageAndThePromptNeverReturns()
+    public void RateNowOpensTheStorePageAndThePromptNeverReturns()
     {
         Unlocked(9);
         LevelManager.SetCurrentLevel(8);
@@ -118,7 +118,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J18_AchievementsLogInAndShowWhatTheLevelsUnlocked()
+    public void AchievementsLogInAndShowWhatTheLevelsUnlocked()
     {
         Unlocked(21);
         LevelManager.SetCurrentLevel(20);
@@ -136,7 +136,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J19_EnergyRechargesAndPausingLeavesOneFullEnergyReminder()
+    public void EnergyRechargesAndPausingLeavesOneFullEnergyReminder()
     {
         gameManager.Energy = 10;
         gameManager.LastGeneratedEnergy = DateTime.Now.AddSeconds(-(gameManager.RechargeTime + 330));
@@ -158,7 +158,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void J20_BuyingEnergyAddsItAndAnInvalidCodeChangesNothing()
+    public void BuyingEnergyAddsItAndAnInvalidCodeChangesNothing()
     {
         Load("Main");
         Do("buy Energy10");
