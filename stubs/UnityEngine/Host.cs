@@ -191,7 +191,7 @@ namespace StandIn
             var r = new Routine { owner = owner, it = it };
             routines.Add(r);
             Step(r);
-            return new Coroutine(it);
+            return new Coroutine();
         }
 
         internal static void Invoke(MonoBehaviour owner, string method, float delay) => invokes.Add((owner, method, Time.time + delay));

@@ -126,8 +126,7 @@ namespace UnityEngine
 
     public class Coroutine
     {
-        internal readonly IEnumerator routine;
-        internal Coroutine(IEnumerator routine) { this.routine = routine; }
+        internal Coroutine() { }
     }
 
     public class WaitForSeconds
